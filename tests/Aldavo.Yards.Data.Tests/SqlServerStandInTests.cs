@@ -67,7 +67,7 @@ public sealed class SqlServerStandInTests : IDisposable
             Assert.All(order.Yards, y => Assert.Equal("Ada Rossi", Assert.Single(y.Users).CompleteName));
             var activityUser = context.ActivityUsers.Include(a => a.Activity).Include(a => a.User).Single();
             Assert.Equal(order.Yards.First().Id, activityUser.Activity.YardId);
-            Assert.Equal((activityUser.ActivityId, 1), (activityUser.Activity.Id, activityUser.SortOrder));
+            Assert.Equal(("Ada Rossi", 1), (activityUser.User.CompleteName, activityUser.SortOrder));
             var comune = context.Comunis.Include(c => c.Yards).Single();
             Assert.Equal(boundaries, comune.Boundaries);
             Assert.Equal(4326, comune.Boundaries.SRID);
