@@ -20,8 +20,7 @@ namespace Microsoft.EntityFrameworkCore
         public static SqlServerDbContextOptionsBuilder UseNetTopologySuite(this SqlServerDbContextOptionsBuilder optionsBuilder)
         {
             var builder = ((IRelationalDbContextOptionsBuilderInfrastructure)optionsBuilder).OptionsBuilder;
-            ((IDbContextOptionsBuilderInfrastructure)builder).AddOrUpdateExtension(
-                builder.Options.FindExtension<GeographyOptionsExtension>() ?? new GeographyOptionsExtension());
+            ((IDbContextOptionsBuilderInfrastructure)builder).AddOrUpdateExtension(new GeographyOptionsExtension());
             return optionsBuilder;
         }
     }
