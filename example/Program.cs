@@ -3,6 +3,7 @@ using Aldavo.Yards.Data.Configurations;
 using Aldavo.Yards.Data.Contexts;
 using Aldavo.Yards.Data.Entities;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using NetTopologySuite.Geometries;
@@ -17,11 +18,14 @@ var connectors = configuration.GetSection("YardConnectors").Get<YardConnectorsOp
 
 var services = new ServiceCollection().AddSingleton<IConfiguration>(configuration);
 services.AddYardDbContext("Aldavo.Yards.Example", "Yards").AddSqlServerStandIn<YardContext>();
-services.AddDbContext<Web02Context>(o => o.UseSqlServer(connectors.ConnectionsStrings.Web02, x => x.UseNetTopologySuite()))
+services.AddDbContext<Web02Context>(o => o.UseSqlServer(connectors.ConnectionsStrings.Web02, x => x.UseNetTopologySuite())
+        .ReplaceService<IMigrationsSqlGenerator, SpatialIndexMigrationsSqlGenerator>())
     .AddSqlServerStandIn<Web02Context>();
-services.AddDbContext<DbServ02Context>(o => o.UseSqlServer(connectors.ConnectionsStrings.DbServ02, x => x.UseNetTopologySuite()))
+services.AddDbContext<DbServ02Context>(o => o.UseSqlServer(connectors.ConnectionsStrings.DbServ02, x => x.UseNetTopologySuite())
+        .ReplaceService<IMigrationsSqlGenerator, SpatialIndexMigrationsSqlGenerator>())
     .AddSqlServerStandIn<DbServ02Context>();
-services.AddDbContext<DbServ03Context>(o => o.UseSqlServer(connectors.ConnectionsStrings.DbServ03, x => x.UseNetTopologySuite()))
+services.AddDbContext<DbServ03Context>(o => o.UseSqlServer(connectors.ConnectionsStrings.DbServ03, x => x.UseNetTopologySuite())
+        .ReplaceService<IMigrationsSqlGenerator, SpatialIndexMigrationsSqlGenerator>())
     .AddSqlServerStandIn<DbServ03Context>();
 using var provider = services.BuildServiceProvider();
 

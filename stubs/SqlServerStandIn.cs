@@ -1,11 +1,13 @@
 // Stand-in for SQL Server, which does not run on these machines: the context's registered options
 // are rebuilt with SQLite in place of the SQL Server provider, serving the SQL Server connection
-// string's Data Source as a database file. Every other extension (the spatial one among them) is
-// kept. Compiled into the tests and the example, not into the library.
+// string's Data Source as a database file, and SQLite's own SQL generator in place of the library's
+// SQL Server one. Every other extension (the spatial one among them) is kept. Compiled into the
+// tests and the example, not into the library.
 using Microsoft.Data.SqlClient;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Aldavo.Yards.Data
@@ -30,7 +32,8 @@ namespace Aldavo.Yards.Data
                     ((IDbContextOptionsBuilderInfrastructure)builder).AddOrUpdateExtension(extension);
                 }
                 var dataSource = new SqlConnectionStringBuilder(sqlServer.ConnectionString).DataSource;
-                return builder.UseSqlite(new SqliteConnectionStringBuilder { DataSource = dataSource }.ToString()).Options;
+                return builder.UseSqlite(new SqliteConnectionStringBuilder { DataSource = dataSource }.ToString())
+                    .ReplaceService<IMigrationsSqlGenerator, SqliteMigrationsSqlGenerator>().Options;
             }, registered.Lifetime));
             return services;
         }

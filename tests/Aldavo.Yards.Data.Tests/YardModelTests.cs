@@ -41,7 +41,7 @@ public class YardModelTests
     }
 
     [Fact]
-    public void CreateScriptHasGeographyColumnsAndJoinTables()
+    public void CreateScriptHasGeographyColumnsSpatialIndexAndJoinTables()
     {
         var (model, script) = WithYardContext(context => (context.Model, context.Database.GenerateCreateScript()));
 
@@ -50,6 +50,7 @@ public class YardModelTests
         Assert.Equal(13, geometries.Count);
         Assert.All(geometries, p => Assert.Equal("geography", p.GetColumnType()));
         Assert.Contains("[Boundaries] geography NOT NULL", script);
+        Assert.Contains("CREATE SPATIAL INDEX [IX_Boundaries] ON [Comuni] ([Boundaries]);", script);
         Assert.Contains("CREATE TABLE [UserYard] (\n    [UserId] int NOT NULL,\n    [YardId] int NOT NULL,", script.ReplaceLineEndings("\n"));
         Assert.Contains("CREATE TABLE [AccountComuni] (\n    [AccountId] int NOT NULL,\n    [ComuneCode] varchar(50) NOT NULL,", script.ReplaceLineEndings("\n"));
         Assert.Contains("CREATE TABLE [Equipment]", script);

@@ -2,6 +2,7 @@ using System;
 using Microsoft.Data.SqlClient;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -55,6 +56,8 @@ namespace Aldavo.Yards.Data
                     // replace it.
                     configureSqlServerOptions?.Invoke(x);
                 });
+                // An index on a geography column is created as a spatial index
+                options.ReplaceService<IMigrationsSqlGenerator, SpatialIndexMigrationsSqlGenerator>();
 
                 // Invoked last, so caller options are applied on top of the SQL Server setup and
                 // can replace it.
