@@ -28,7 +28,7 @@ namespace Aldavo.Yards.Data.Entities
         [Column("ID")]
         public int Id { get; set; }
         /// <summary>
-        /// Geometry maps to the SQL Server geometry type through NetTopologySuite; a null value is
+        /// Geometry maps to the SQL Server geography type through NetTopologySuite; a null value is
         /// stored as NULL.
         /// </summary>
         public Geometry Position { get; set; }
