@@ -18,15 +18,9 @@ var connectors = configuration.GetSection("YardConnectors").Get<YardConnectorsOp
 
 var services = new ServiceCollection().AddSingleton<IConfiguration>(configuration);
 services.AddYardDbContext("Aldavo.Yards.Example", "Yards").AddSqlServerStandIn<YardContext>();
-services.AddDbContext<Web02Context>(o => o.UseSqlServer(connectors.ConnectionsStrings.Web02, x => x.UseNetTopologySuite())
-        .ReplaceService<IMigrationsSqlGenerator, SpatialIndexMigrationsSqlGenerator>())
-    .AddSqlServerStandIn<Web02Context>();
-services.AddDbContext<DbServ02Context>(o => o.UseSqlServer(connectors.ConnectionsStrings.DbServ02, x => x.UseNetTopologySuite())
-        .ReplaceService<IMigrationsSqlGenerator, SpatialIndexMigrationsSqlGenerator>())
-    .AddSqlServerStandIn<DbServ02Context>();
-services.AddDbContext<DbServ03Context>(o => o.UseSqlServer(connectors.ConnectionsStrings.DbServ03, x => x.UseNetTopologySuite())
-        .ReplaceService<IMigrationsSqlGenerator, SpatialIndexMigrationsSqlGenerator>())
-    .AddSqlServerStandIn<DbServ03Context>();
+AddServerContext<Web02Context>(connectors.ConnectionsStrings.Web02);
+AddServerContext<DbServ02Context>(connectors.ConnectionsStrings.DbServ02);
+AddServerContext<DbServ03Context>(connectors.ConnectionsStrings.DbServ03);
 using var provider = services.BuildServiceProvider();
 
 int orderId;
@@ -92,3 +86,9 @@ using (var scope = provider.CreateScope())
         Console.WriteLine($"{server}: {serverContext.Database.GetDbConnection().DataSource}");
     }
 }
+
+// A server context is registered as any context is, with the library's SQL generator.
+void AddServerContext<TContext>(string? connectionString) where TContext : YardContext
+    => services.AddDbContext<TContext>(o => o.UseSqlServer(connectionString, x => x.UseNetTopologySuite())
+            .ReplaceService<IMigrationsSqlGenerator, SpatialIndexMigrationsSqlGenerator>())
+        .AddSqlServerStandIn<TContext>();
